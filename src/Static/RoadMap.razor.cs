@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
 using System.Net.Http.Json;
 using System.Timers;
-using ApplicationServices.Models;
 using Blazored.LocalStorage;
 using Microsoft.AspNetCore.Components.Web;
 
