@@ -1,0 +1,25 @@
+using Blazored.LocalStorage;
+using Blazored.Toast;
+using SharedComponent.Example.Components;
+using SharedComponent.Static;
+
+var builder = WebApplication.CreateBuilder(args);
+
+// EndPoint copies these values once, when it is first touched, so they are bound first.
+builder.Configuration.GetSection(ApplicationServicesSettings.ServicesUrl).Bind(ApplicationServicesSettings.API);
+
+// Serves the framework's and the library's static files (_content/SharedComponent/) from the
+// build output in any environment, not only in Development.
+builder.WebHost.UseStaticWebAssets();
+
+builder.Services.AddBlazoredToast();
+builder.Services.AddBlazoredLocalStorage();
+builder.Services.AddRazorComponents().AddInteractiveServerComponents();
+
+var app = builder.Build();
+
+app.MapStaticAssets();
+app.UseAntiforgery();
+app.MapRazorComponents<App>().AddInteractiveServerRenderMode();
+
+app.Run();
