@@ -26,7 +26,7 @@ namespace SharedComponent.Components.IjinGPSGrup
             // The import runs lazily on first use, since the injected runtime is not set yet when
             // the constructor runs.
             moduleTask = new(() => jsRuntime.InvokeAsync<IJSObjectReference>(
-               "import", "./JS/geoLocationJsInterop.js").AsTask());
+               "import", "./_content/SharedComponent/JS/geoLocationJsInterop.js").AsTask());
 
             // The JS module holds this reference to call the JSInvokable methods below.
             dotNetObjectReference = DotNetObjectReference.Create(this);
