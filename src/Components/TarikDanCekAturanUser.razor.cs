@@ -303,11 +303,12 @@ namespace SharedComponent.Components
                 {
                     return;
                 }
-                TimeSpan t = DateTime.Now - HasilParseTanggalLahir;
-                // Elapsed ticks read as a date from year 1, so the year minus one gives whole
-                // years; e.g. 30 years and 2 months elapsed lands in year 31, giving 30. Leap-day
-                // counts can shift the result by a day near a birthday.
-                Usia = new DateTime(t.Ticks).Year - 1;
+                // Whole calendar years: one fewer while this year's birthday is still ahead.
+                Usia = DateTime.Today.Year - HasilParseTanggalLahir.Year;
+                if (HasilParseTanggalLahir.Date > DateTime.Today.AddYears(-Usia))
+                {
+                    Usia--;
+                }
                 await UsiaChanged.InvokeAsync(Usia);
             }
         }
