@@ -1,5 +1,8 @@
 using Blazored.LocalStorage;
 using Blazored.Toast;
+using Microsoft.AspNetCore.Components.Authorization;
+using SharedComponent;
+using SharedComponent.Example;
 using SharedComponent.Example.Components;
 using SharedComponent.Static;
 
@@ -14,6 +17,8 @@ builder.WebHost.UseStaticWebAssets();
 
 builder.Services.AddBlazoredToast();
 builder.Services.AddBlazoredLocalStorage();
+builder.Services.AddScoped<AuthenticationStateProvider, PenggunaDariAlamat>();
+builder.Services.AddScoped<ExampleJsInterop>();
 builder.Services.AddRazorComponents().AddInteractiveServerComponents();
 
 var app = builder.Build();
