@@ -23,6 +23,9 @@ builder.Services.AddRazorComponents().AddInteractiveServerComponents();
 
 var app = builder.Build();
 
+// A typed or reloaded address the app lacks is answered (still 404) by the app's own page, whose
+// interactive Router reads the browser's address and shows its NotFound, PageNotFound.
+app.UseStatusCodePagesWithReExecute("/");
 app.MapStaticAssets();
 app.UseAntiforgery();
 app.MapRazorComponents<App>().AddInteractiveServerRenderMode();
