@@ -1,5 +1,6 @@
 using Blazored.Toast;
 using Bunit;
+using Microsoft.JSInterop;
 using SharedComponent.Components.IjinGPSGrup;
 using SharedComponent.Components.JSFunction;
 using Xunit;
@@ -35,6 +36,10 @@ namespace SharedComponent.Tests
             Assert.Equal((-6.2, 106.8, 12d), (sukses!.Latitude, sukses.Longitude, sukses.Accuracy));
             await cut.InvokeAsync(() => cut.Instance.OnFailedAsync("timeout"));
             Assert.Equal(4, gagal.Count(nilai => nilai));
+
+            var referensi = (DotNetObjectReference<IjinGPS>)modul.VerifyInvoke("getNavigationPermission").Arguments[0]!;
+            await DisposeComponentsAsync();
+            Assert.Throws<ObjectDisposedException>(() => referensi.Value);
         }
 
         [Fact]

@@ -118,10 +118,12 @@ namespace SharedComponent.Components.IjinGPSGrup
         }
 
         /// <summary>
-        /// The DotNetObjectReference is not disposed here.
+        /// Releases the DotNetObjectReference held by the JS module, then the module itself.
         /// </summary>
         public async ValueTask DisposeAsync()
         {
+            dotNetObjectReference.Dispose();
+
             // Only disposes the module if an import was started, so disposing without any interop
             // call never imports it.
             if (moduleTask.IsValueCreated)
