@@ -80,6 +80,7 @@ namespace SharedComponent.Components
                     _navMan.NavigateTo("logout", false, false);
                     return;
                 }
+                await UserChanged.InvokeAsync(User);
 
                 // Each step may navigate away but the sequence still continues; later callbacks
                 // can fire after a redirect has been requested.

@@ -60,7 +60,8 @@ namespace SharedComponent.Tests
                 .Add(p => p.KTPChanged, v => hasil["KTP"] = v)
                 .Add(p => p.PPChanged, v => hasil["PP"] = v)
                 .Add(p => p.PekerjaanChanged, v => hasil["Pekerjaan"] = v)
-                .Add(p => p.PendidikanTerakhirChanged, v => hasil["PendidikanTerakhir"] = v));
+                .Add(p => p.PendidikanTerakhirChanged, v => hasil["PendidikanTerakhir"] = v)
+                .Add(p => p.UserChanged, v => hasil["User"] = v));
         }
 
         [Fact]
@@ -82,6 +83,7 @@ namespace SharedComponent.Tests
             Assert.Equal("3171", hasil["KTP"]);
             Assert.Equal("Guru", hasil["Pekerjaan"]);
             Assert.Equal("S1", hasil["PendidikanTerakhir"]);
+            Assert.Equal("u1", ((ClaimsPrincipal)hasil["User"]!).FindFirst(ClaimTypes.NameIdentifier)!.Value);
             Assert.Equal("http://localhost/", Nav.Uri);
         }
 
