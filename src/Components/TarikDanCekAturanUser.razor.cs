@@ -83,10 +83,16 @@ namespace SharedComponent.Components
                 await UserChanged.InvokeAsync(User);
 
                 // Each step may navigate away but the sequence still continues; later callbacks
-                // can fire after a redirect has been requested.
+                // can fire after a redirect has been requested, except after a redirect to logout.
                 await TanggalLahirFunc();
                 await EmailFunc();
                 await NamaFunc();
+                if (Email == null || Nama == null)
+                {
+                    // Missing sign-in values already sent the user to logout, which a later
+                    // redirect to AlamatPembuangan must not replace.
+                    return;
+                }
                 await HandphoneFunc();
                 await AlamatFunc();
                 await KTPFunc();
