@@ -52,6 +52,8 @@ namespace SharedComponent.ModalGeneral
                 dialog.AddAttribute(13, "Closed", EventCallback.Factory.Create<CloseEventArgs>(this, Tutup));
                 dialog.CloseComponent();
             }));
+            // Escape would hide the spinner too, so only the parent hides it.
+            builder.AddAttribute(15, "CloseOnEscape", false);
             builder.CloseComponent();
 
             // The transparent background and full height let only the spinner show over the modal

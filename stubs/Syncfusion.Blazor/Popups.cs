@@ -1,7 +1,7 @@
 // Stand-in for the Syncfusion Blazor dialog library (namespace Syncfusion.Blazor.Popups), which no
 // registry here serves and which needs a paid licence key. It holds only what SharedComponent
-// calls: a dialog shown while Visible, with a modal overlay after it, closed by Escape, and the
-// Closed and OnOverlayModalClick events. There is no animation.
+// calls: a dialog shown while Visible, with a modal overlay after it, closed by Escape unless
+// CloseOnEscape is false, and the Closed and OnOverlayModalClick events. There is no animation.
 using System.Globalization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -30,6 +30,7 @@ namespace Syncfusion.Blazor.Popups
         [Parameter] public bool ShowCloseIcon { get; set; }
         [Parameter] public bool Visible { get; set; }
         [Parameter] public double ZIndex { get; set; }
+        [Parameter] public bool CloseOnEscape { get; set; } = true;
         [Parameter] public EventCallback<bool> VisibleChanged { get; set; }
         [Parameter] public RenderFragment? ChildContent { get; set; }
 
@@ -71,7 +72,7 @@ namespace Syncfusion.Blazor.Popups
 
         private async Task OnKeyDown(KeyboardEventArgs args)
         {
-            if (args.Key != "Escape")
+            if (args.Key != "Escape" || !CloseOnEscape)
             {
                 return;
             }
