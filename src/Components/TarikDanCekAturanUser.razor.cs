@@ -16,7 +16,7 @@ namespace SharedComponent.Components
     {
         [Inject] private IToastService _toast { get; set; }
         [Inject] private NavigationManager _navMan { get; set; }
-        [Inject] private AuthenticationStateProvider GetAuthenticationStateAsync { get; set; }
+        [Inject] private AuthenticationStateProvider _authStateProvider { get; set; }
         [Inject] private ILocalStorageService _localStorage { get; set; }
 
         [Parameter] public string AlamatPembuangan { get; set; }
@@ -74,7 +74,7 @@ namespace SharedComponent.Components
             {
                 // Runs after first render rather than on init, which keeps local storage access
                 // for PP out of the prerender pass where no browser is available.
-                User = (await GetAuthenticationStateAsync.GetAuthenticationStateAsync()).User;
+                User = (await _authStateProvider.GetAuthenticationStateAsync()).User;
                 if (User == null)
                 {
                     _navMan.NavigateTo("logout", false, false);
