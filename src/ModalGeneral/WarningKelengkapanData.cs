@@ -44,7 +44,6 @@ namespace SharedComponent.ModalGeneral
         /// buttons lead there; Contains also matches those paths with query strings.
         /// </summary>
         private async Task TutupModalDariNavigation(Microsoft.AspNetCore.Components.Routing.LocationChangingContext context){
-            string nav = _navMan.ToBaseRelativePath(_navMan.Uri);
             if(context.TargetLocation.Contains("/IndexDashboard")||context.TargetLocation.Contains("/DataDiriPasien")){
 
             }else{
