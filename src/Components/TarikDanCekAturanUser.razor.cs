@@ -337,7 +337,7 @@ namespace SharedComponent.Components
             {
                 // A missing key becomes "0" rather than null so callers can test the length
                 // without a null check.
-                dataDiStorage = 0.ToString();
+                dataDiStorage = "0";
             }
             return dataDiStorage;
         }
